@@ -2,7 +2,6 @@ namespace com.quavanex.catjdialog.theme {
 
 using System;
 using java.lang;
-using java.awt;
 using java.lang.reflect;
 using com.ms.vjsharp.lang;
 

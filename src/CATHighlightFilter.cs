@@ -49,6 +49,29 @@ public class CATHighlightFilter : CATIImageFilter
 
   int[] _c=new int[256];
 
+  /// <summary>
+  /// _c[i] is the packed RGB of the filter colour's hue and saturation at lightness i/255.
+  /// </summary>
+  public CATHighlightFilter(CATTheme iTheme, CATTheme.ThFilter filter)
+  {
+    HSLColor hsl = ConvertRGBtoHSL(iTheme.getColor(filter._color));
+    for (int i = 0; i < 256; i++)
+    {
+      hsl._l = i / 255.0F;
+      CATIColor c = ConvertHSLtoRGB(hsl);
+      _c[i] = (c.getRed() << 16) | (c.getGreen() << 8) | c.getBlue();
+    }
+  }
+
+  /// <summary>
+  /// Keeps the pixel's alpha and recolours it at its own lightness.
+  /// </summary>
+  public virtual int filterRGB(int x, int y, int rgb)
+  {
+    HSLColor hsl = ConvertRGBtoHSL(new RGBColor(this, (rgb >> 16) & 0xFF, (rgb >> 8) & 0xFF, rgb & 0xFF));
+    return (rgb & unchecked((int)0xFF000000)) | _c[Utilities.floatToInt(hsl._l * 255.0F)];
+  }
+
   class HSLColor 
   {
     public float _h;

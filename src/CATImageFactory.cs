@@ -3,7 +3,6 @@ namespace com.quavanex.catjdialog.theme {
 using System;
 using java.lang;
 using System.IO;
-using java.awt;
 using java.io;
 using java.lang.reflect;
 using com.ms.vjsharp.lang;

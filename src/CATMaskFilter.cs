@@ -37,5 +37,31 @@ public class CATMaskFilter : CATIImageFilter
     _g = iGreen;
     _b = iBlue;
   }
+
+  /// <summary>
+  /// rgb is packed ARGB. Pixels at _threshold1 brightness or more become transparent, at
+  /// _threshold2 or more half transparent; all take the mask colour when one is set.
+  /// </summary>
+  public virtual int filterRGB(int x, int y, int rgb)
+  {
+    int a = (rgb >> 24) & 0xFF;
+    int r = (rgb >> 16) & 0xFF;
+    int g = (rgb >> 8) & 0xFF;
+    int b = rgb & 0xFF;
+
+    int brightness = (r + g + b) / 3;
+    if (brightness >= _threshold1)
+      a = 0;
+    else if (brightness >= _threshold2)
+      a = a / 2;
+
+    if (_r != -1)
+    {
+      r = _r;
+      g = _g;
+      b = _b;
+    }
+    return (a << 24) | (r << 16) | (g << 8) | b;
+  }
 }
 }

@@ -1,5 +1,4 @@
 namespace com.quavanex.catjdialog.theme {
-using java.awt;
 
 
 /// <summary>

@@ -1,7 +1,6 @@
 namespace com.quavanex.catjdialog.theme {
 using System;
 using java.lang;
-using java.awt;
 
 /// <summary>
 /// Nine-patch background: a colour centre surrounded by four edge images and four corner images.

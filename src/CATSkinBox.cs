@@ -1,6 +1,5 @@
 namespace com.quavanex.catjdialog.theme {
 using java.lang;
-using java.awt;
 
 
 

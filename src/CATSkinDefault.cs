@@ -1,6 +1,5 @@
 namespace com.quavanex.catjdialog.theme {
 using java.lang;
-using java.awt;
 
 /// <summary>
 /// Fallback skin with a 1x1 preferred size and no images.

@@ -1,6 +1,5 @@
 namespace com.quavanex.catjdialog.theme {
 using java.lang;
-using java.awt;
 
 /// <summary>
 /// Skin that paints another named skin seen through a filter.

@@ -1,7 +1,6 @@
 namespace com.quavanex.catjdialog.theme {
 using System;
 using java.lang;
-using java.awt;
 
 /// <summary>
 /// Solid colour background with an optional border inset by _outMargin.

@@ -79,7 +79,7 @@ namespace com.quavanex.catjdialog.theme
     /// whatever filter they pass.
     /// </summary>
     [JavaFlags(0x4)]
-    public override CATSkin getHighlight(CATIImageFilter iFilter)
+    protected internal override CATSkin getHighlight(CATIImageFilter iFilter)
     {
       if (_image == null)
         return null;

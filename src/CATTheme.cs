@@ -375,7 +375,7 @@ namespace com.quavanex.catjdialog.theme
       {
       }
       public const String PREFIX = "com.quavanex.catjdialog.theme.";
-      public static readonly java.lang.Class[] _cstArgs;
+      public static readonly java.lang.Class[] _cstArgs = new java.lang.Class[] {java.lang.Class.FromType(typeof(CATTheme)), java.lang.Class.FromType(typeof(ThFilter))};
       public Constructor _constructor;
       public String _color = null;
       public static void contributeToXmlApplication(CATXmlElement element)
@@ -405,7 +405,7 @@ namespace com.quavanex.catjdialog.theme
       /// The Class attribute is a suffix: "Image" names CATSkinImage.
       /// </summary>
       public const String PREFIX = "com.quavanex.catjdialog.theme.CATSkin";
-      public static readonly java.lang.Class[] _cstArgs;
+      public static readonly java.lang.Class[] _cstArgs = new java.lang.Class[] {java.lang.Class.FromType(typeof(CATTheme)), java.lang.Class.FromType(typeof(ThSkin))};
       /// <summary>
       /// Margins default to 2 on every side unless the XML sets them.
       /// </summary>
