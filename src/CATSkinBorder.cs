@@ -167,6 +167,16 @@ public virtual CATIImage getBottomLeftImage ()
   return _bottomLeft;
 }
 
+protected internal override CATSkin getHighlight(CATIImageFilter iFilter)
+{
+  // The centre colour and the margins are shared; each image is filtered.
+  return new CATSkinBorder(_color,
+                           getHighlight(_leftTop,iFilter),getHighlight(_top,iFilter),getHighlight(_topRight,iFilter),
+                           getHighlight(_left,iFilter),getHighlight(_right,iFilter),
+                           getHighlight(_bottomLeft,iFilter),getHighlight(_bottom,iFilter),getHighlight(_rightBottom,iFilter),
+                           _margins);
+}
+
 private static CATIImage getHighlight(CATIImage iSrc,CATIImageFilter iFilter)
 {
   // The null guard is needed because the factory would pass null on to the backend.
