@@ -114,6 +114,19 @@ public class BackendTests : CATIImageCollection
 
     CATSize shortSize = label.getStringDimension("Ok");
     Assert.True(label.getStringDimension("Cancel all").w > shortSize.w && shortSize.h > 0);
+    // Text drawn at 20, 5 lies right of and below that point, within the measured size.
+    CATIImage canvas = Solid(60, 30, 255, 255, 255);
+    canvas.getGraphicContext().drawString(label, CATColorFactory.getColor(0, 0, 0), "Ok", 20, 5);
+    Bitmap text = Pixels(canvas);
+    int dark = 0;
+    for (int y = 0; y < 30; y++)
+      for (int x = 0; x < 60; x++)
+        if (text.GetPixel(x, y).R < 128)
+        {
+          dark++;
+          Assert.True(x >= 20 && x < 20 + shortSize.w && y >= 5 && y < 5 + shortSize.h);
+        }
+    Assert.True(dark > 0);
     Assert.True(label.canDisplay("Ok"));
     Assert.False(label.canDisplay("O\u0001k"));
   }
@@ -163,9 +176,8 @@ public class BackendTests : CATIImageCollection
   [Fact]
   public void FiltersFromTheTheme()
   {
-    // Mask: brightness below 180 keeps alpha and takes the mask colour; 200 and up is clear.
+    // Mask: the theme's colour through a ref; a dark pixel keeps its alpha.
     Assert.Equal(unchecked((int)0x80FF8000), Filter("Mask", unchecked((int)0x80102030)));
-    Assert.Equal(0x00FF8000, Filter("Mask", -1));
     // Highlight: the orange hue at the pixel's own lightness, alpha kept.
     Assert.Equal(unchecked((int)0xFFFE7F00), Filter("High", Green));
     Assert.Equal(0x10FFFFFF, Filter("High", 0x10FFFFFF));

@@ -56,6 +56,12 @@ public class ThemeTests
   }
 
   [Fact]
+  public void CheckInitializableDoesNothing()
+  {
+    CATTheme.checkInitializable();
+  }
+
+  [Fact]
   public void MaskFilterPixelRules()
   {
     CATMaskFilter own = new CATMaskFilter();
