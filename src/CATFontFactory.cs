@@ -6,8 +6,8 @@ using java.lang.reflect;
 using com.ms.vjsharp.lang;
 
 /// <summary>
-/// Creates fonts by reflection on a backend class, in the same way as the colour factory. Failures
-/// are swallowed and yield null.
+/// Creates fonts by reflection on a backend class, in the same way as the colour factory. A failed
+/// backend lookup is printed; failures yield null.
 /// </summary>
 public class CATFontFactory
 {
@@ -45,9 +45,8 @@ public class CATFontFactory
       }
       catch(System.Exception ee)
       {
-        // The wrapped exception is discarded, so a failed lookup leaves no trace and getFont
-        // returns null.
         Throwable e = ThrowableWrapper.wrapThrowable(ee);
+        e.printStackTrace();
       }
     }
     if (cstr != null)

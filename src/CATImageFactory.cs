@@ -180,6 +180,7 @@ public class CATImageFactory
       catch(System.Exception ee)
       {
         Throwable e = ThrowableWrapper.wrapThrowable(ee);
+        e.printStackTrace();
       }
     }
   }
