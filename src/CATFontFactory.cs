@@ -19,7 +19,7 @@ public class CATFontFactory
 
   /** Return the Font characterized by a family,a style and a size.
    *  @param family : Font family name.
-   *  @param style : Font style, these are integer constants in  CATITheme.
+   *  @param style : Font style, these are integer constants in  CATIFont.
    *  @param size : Size of the font.
    *
    *  @return the  CATIFont
@@ -57,9 +57,8 @@ public class CATFontFactory
         new object[] { family , new  Integer (style) , new  Integer (size)});
        
       }
-      catch(System.Exception ee)
+      catch(System.Exception)
       {
-        Throwable e = ThrowableWrapper.wrapThrowable(ee);
       }
     }
     return objFont;

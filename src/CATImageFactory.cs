@@ -17,16 +17,16 @@ public class CATImageFactory
   public static Class imageClass = null;
 
   
-  private static  Constructor cstr1 = null;
+  private static  Constructor cstrFile = null;
 
   
-  private static  Constructor cstr2 = null;
+  private static  Constructor cstrCrop = null;
 
   
-  private static  Constructor cstr3 = null;
+  private static  Constructor cstrFiltered = null;
 
   
-  private static  Constructor cstr4 = null;
+  private static  Constructor cstrBuffered = null;
 
   
   private static  bool bLoad = false;
@@ -44,16 +44,15 @@ public class CATImageFactory
         // null.
         _trace.println(file.ToString());
         CATIImage objFileImage =null;
-        // Must run before using cstr1; if loading failed, cstr1 stays null and the call below
-        // throws into the catch, giving null.
+        // Must run before using cstrFile; if loading failed, cstrFile stays null and the call
+        // below throws into the catch, giving null.
         CATImageFactory.initConstructors();
         try
         {
-            objFileImage = (CATIImage) cstr1.newInstance(new object[] { file});
+            objFileImage = (CATIImage) cstrFile.newInstance(new object[] { file});
         }
-        catch(System.Exception ee)
+        catch(System.Exception)
         {
-            Throwable e = ThrowableWrapper.wrapThrowable(ee);
         }
         return objFileImage;
   }
@@ -72,14 +71,12 @@ public class CATImageFactory
    
     try
     {
-      objCropImage = (CATIImage) cstr2.newInstance(new object[] { image, 
+      objCropImage = (CATIImage) cstrCrop.newInstance(new object[] { image, 
         new  Integer (x),new  Integer (y),new  Integer (w), 
         new  Integer (h)});
     }
-    catch(System.Exception ee)
+    catch(System.Exception)
     {
-      Throwable e = ThrowableWrapper.wrapThrowable(ee);
-      
     }
     return objCropImage;
   }
@@ -98,12 +95,11 @@ public class CATImageFactory
   
     try
     {
-      objFilteredImage = (CATIImage) cstr3.newInstance(new object[] { image, 
+      objFilteredImage = (CATIImage) cstrFiltered.newInstance(new object[] { image, 
         filter});
     }
-    catch(System.Exception ee)
+    catch(System.Exception)
     {
-      Throwable e = ThrowableWrapper.wrapThrowable(ee);
     }
     return objFilteredImage;
   }
@@ -130,12 +126,11 @@ public class CATImageFactory
     try
     {
       // iTransparentColor may be null; the constructor is matched by its declared CATIColor type.
-      objBufferedImage = (CATIImage) cstr4.newInstance(new object[] { new  Integer (w), 
+      objBufferedImage = (CATIImage) cstrBuffered.newInstance(new object[] { new  Integer (w), 
         new  Integer (h), iTransparentColor});
     }
-    catch(System.Exception ee)
+    catch(System.Exception)
     {
-      Throwable e = ThrowableWrapper.wrapThrowable(ee);
     }
     return objBufferedImage;
   }
@@ -147,8 +142,8 @@ public class CATImageFactory
   /// </summary>
   private static void initConstructors()
   {
-    // Only cstr1 is tested, since all four are filled in the same try.
-    if (cstr1 == null && !bLoad)
+    // Only cstrFile is tested, since all four are filled in the same try.
+    if (cstrFile == null && !bLoad)
     {
       try
       {
@@ -158,21 +153,21 @@ public class CATImageFactory
         if (imageClass == null)
                     imageClass = Class.forName("com.quavanex.catjdialog.catjdgdotobj.CATDotImage");
 
-        cstr1 = imageClass.getConstructor(
+        cstrFile = imageClass.getConstructor(
         new Class[] { Class.FromType(typeof(java.io.File)) });
         
-        cstr2 = imageClass.getConstructor(
+        cstrCrop = imageClass.getConstructor(
         new Class[] { Class.FromType(typeof(CATIImage)) , 
         Class.FromType(typeof(Integer)) , 
         Class.FromType(typeof(Integer)) , 
         Class.FromType(typeof(Integer)) , 
         Class.FromType(typeof(Integer)) });
         
-        cstr3 = imageClass.getConstructor(
+        cstrFiltered = imageClass.getConstructor(
         new Class[] {Class.FromType(typeof(CATIImage)) , 
         Class.FromType(typeof(CATIImageFilter)) });
         
-        cstr4 = imageClass.getConstructor(
+        cstrBuffered = imageClass.getConstructor(
         new Class[] {Class.FromType(typeof(Integer)) , 
         Class.FromType(typeof(Integer)) , 
         Class.FromType(typeof(CATIColor)) });
