@@ -111,12 +111,11 @@ namespace com.quavanex.catjdialog.theme
       int p = StringImpl.lastIndexOf(iName, "#");
       String n = (p >= 0) ? StringImpl.substring(iName, 0, p) : iName;
 
-      String[] sif1 = new String[] {".gif", ".png", ".jpg"};
+      String[] extensions = new String[] {".gif", ".png", ".jpg"};
       bool found = false;
-      int SIZE1 = sif1.Length;
-      for (int i1 = 0; i1 < SIZE1; i1++)
+      for (int i = 0; i < extensions.Length; i++)
       {
-        if (StringImpl.endsWith(n, sif1[i1]) == true)
+        if (StringImpl.endsWith(n, extensions[i]))
         {
           found = true;
           break;
@@ -158,8 +157,8 @@ namespace com.quavanex.catjdialog.theme
         return null;
 
       CATIFont font = (CATIFont)_fonts.get(iName);
-      return (font == null && iInherit != false) ? getFont(getParent(iName), true)
-                                                 : font;
+      return (font == null && iInherit) ? getFont(getParent(iName), true)
+                                        : font;
     }
     /// <summary>
     /// Missing or null names read as 0, which cannot be told apart from a stored 0.
@@ -169,9 +168,8 @@ namespace com.quavanex.catjdialog.theme
       if (iName == null)
         return 0;
 
-      int v = (_integer.get(iName) != null) ? ((Integer)_integer.get(iName)).intValue()
-                                            : 0;
-      return v;
+      return (_integer.get(iName) != null) ? ((Integer)_integer.get(iName)).intValue()
+                                           : 0;
     }
     /// <summary>
     /// Drops the second-to-last dotted segment and keeps the last. Example: "a.b.c" gives "a.c",
