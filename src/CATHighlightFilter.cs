@@ -47,10 +47,11 @@ public class CATHighlightFilter : CATIImageFilter
     } // end inner class
 
 
-  int[] _c=new int[256];
+  int[] _rgbByLightness=new int[256];
 
   /// <summary>
-  /// _c[i] is the packed RGB of the filter colour's hue and saturation at lightness i/255.
+  /// _rgbByLightness[i] is the packed RGB of the filter colour's hue and saturation at lightness
+  /// i/255.
   /// </summary>
   public CATHighlightFilter(CATTheme iTheme, CATTheme.ThFilter filter)
   {
@@ -59,7 +60,7 @@ public class CATHighlightFilter : CATIImageFilter
     {
       hsl._l = i / 255.0F;
       CATIColor c = ConvertHSLtoRGB(hsl);
-      _c[i] = (c.getRed() << 16) | (c.getGreen() << 8) | c.getBlue();
+      _rgbByLightness[i] = (c.getRed() << 16) | (c.getGreen() << 8) | c.getBlue();
     }
   }
 
@@ -69,7 +70,7 @@ public class CATHighlightFilter : CATIImageFilter
   public virtual int filterRGB(int x, int y, int rgb)
   {
     HSLColor hsl = ConvertRGBtoHSL(new RGBColor(this, (rgb >> 16) & 0xFF, (rgb >> 8) & 0xFF, rgb & 0xFF));
-    return (rgb & unchecked((int)0xFF000000)) | _c[Utilities.floatToInt(hsl._l * 255.0F)];
+    return (rgb & unchecked((int)0xFF000000)) | _rgbByLightness[Utilities.floatToInt(hsl._l * 255.0F)];
   }
 
   class HSLColor 
@@ -154,7 +155,7 @@ private CATIColor ConvertHSLtoRGB(HSLColor iHSL)
 		return new RGBColor(this, 
 			                   Utilities.floatToInt(255.0F * r),
 		                           Utilities.floatToInt(255.0F * g),
-                                           Utilities.floatToInt(255.0F * b));;
+                                           Utilities.floatToInt(255.0F * b));
 	}
 	
 	// get min

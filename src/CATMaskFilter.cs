@@ -10,8 +10,8 @@ public class CATMaskFilter : CATIImageFilter
   /// <summary>
   /// Thresholds on the 0..255 scale.
   /// </summary>
-  const int _threshold1 = 200;
-  const int _threshold2 = 180;
+  const int _transparentThreshold = 200;
+  const int _halfTransparentThreshold = 180;
 
   public CATMaskFilter()
   {
@@ -39,8 +39,9 @@ public class CATMaskFilter : CATIImageFilter
   }
 
   /// <summary>
-  /// rgb is packed ARGB. Pixels at _threshold1 brightness or more become transparent, at
-  /// _threshold2 or more half transparent; all take the mask colour when one is set.
+  /// rgb is packed ARGB. Pixels at _transparentThreshold brightness or more become transparent,
+  /// at _halfTransparentThreshold or more half transparent; all take the mask colour when one is
+  /// set.
   /// </summary>
   public virtual int filterRGB(int x, int y, int rgb)
   {
@@ -50,9 +51,9 @@ public class CATMaskFilter : CATIImageFilter
     int b = rgb & 0xFF;
 
     int brightness = (r + g + b) / 3;
-    if (brightness >= _threshold1)
+    if (brightness >= _transparentThreshold)
       a = 0;
-    else if (brightness >= _threshold2)
+    else if (brightness >= _halfTransparentThreshold)
       a = a / 2;
 
     if (_r != -1)

@@ -55,11 +55,10 @@ public class CATSkinBorder : CATSkin
 /// </summary>
 public override CATSize getPreferredSize()
 {
-  CATSkinBorder g = this; 
-  int w1 = g.maxW(_left,_leftTop, _bottomLeft);
-  int w2 = g.maxW(_right,_topRight,_rightBottom);
-  int h1 = g.maxH(_top,_leftTop, _topRight);
-  int h2 = g.maxH(_bottom,_bottomLeft,_rightBottom);
+  int w1 = maxW(_left,_leftTop, _bottomLeft);
+  int w2 = maxW(_right,_topRight,_rightBottom);
+  int h1 = maxH(_top,_leftTop, _topRight);
+  int h2 = maxH(_bottom,_bottomLeft,_rightBottom);
   return  new CATSize(System.Math.Max(w1+w2,_margins.x+_margins.w),System.Math.Max(h1+h2,_margins.y+_margins.h));
 }
 
@@ -71,11 +70,10 @@ public override CATSize getPreferredSize()
 
   public override void  paint (CATIGraphicContext iG, int x, int y, int w, int h) 
   {
-    CATSkinBorder g = this; 
-    int w1 = g.maxW(_left,_leftTop, _bottomLeft);
-    int w2 = g.maxW(_right,_topRight,_rightBottom);
-    int h1 = g.maxH(_top,_leftTop, _topRight);
-    int h2 = g.maxH(_bottom,_bottomLeft,_rightBottom);
+    int w1 = maxW(_left,_leftTop, _bottomLeft);
+    int w2 = maxW(_right,_topRight,_rightBottom);
+    int h1 = maxH(_top,_leftTop, _topRight);
+    int h2 = maxH(_bottom,_bottomLeft,_rightBottom);
 
     // The centre is filled first so the edge and corner images are drawn over it. If w or h is
     // smaller than the border sizes, the widths passed become negative.

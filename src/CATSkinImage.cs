@@ -59,20 +59,20 @@ namespace com.quavanex.catjdialog.theme
     /// </summary>
     public override CATSize getPreferredSize()
     {
-      int iWidth = 1;
-      int iHeight = 1;
+      int width = 1;
+      int height = 1;
 
       if (_image != null)
       {
-        iWidth = _image.getWidth();
-        iHeight = _image.getHeight();
+        width = _image.getWidth();
+        height = _image.getHeight();
       }
 
       return new CATSize(java.lang.Math.max(_margins.x + _margins.w,
-                                                  iWidth),
+                                                  width),
 
                          java.lang.Math.max(_margins.y + _margins.h,
-                                                  iHeight));
+                                                  height));
     }
     /// <summary>
     /// Returns null when there is no image. The first result is cached, and later calls return it
