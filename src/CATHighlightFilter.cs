@@ -173,7 +173,7 @@ private CATIColor ConvertHSLtoRGB(HSLColor iHSL)
 	
 	// The integer part selects which of the six hue sectors, 0..5, applies; fract is the position
 	// inside it.
-	sextant = (float)Utilities.floatToInt(h);
+	sextant = Utilities.floatToInt(h);
 	fract = h - sextant;
 	vsf = max * sv * fract;
 	mid1 = min + vsf;
